@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using AxWMPLib;
 using WMPLib;
+using Image_by_Image;
 
 namespace Image_by_image
 { //ImageByImage
