@@ -191,14 +191,16 @@ public class Form1Tests : IDisposable
     }
 
     [Fact]
-    public void SetPositionKeepsOneWindowThatClosesWithForm1()
+    public void SetPositionKeepsOneWindowFilledFromForm1ThatClosesWithIt()
     {
         Start(file);
+        Form1.m = 7;
         Get<Button>(f1, "button_Set_Position").PerformClick();
         Get<Button>(f1, "button_Set_Position").PerformClick();
         Pump(100);
         SetPosition sp = Application.OpenForms.OfType<SetPosition>().Single();
         Assert.Equal("Set Position", sp.Text);
+        Assert.Equal(7, Get<NumericUpDown>(sp, "numericUpDown_m").Value);
         f1.Close();
         Pump(100);
         Assert.Empty(Application.OpenForms.OfType<SetPosition>());
