@@ -1,7 +1,6 @@
 // Stand-in for the Windows Media Player ActiveX control (AxWMPLib, WMPLib), which is COM and
 // exists on no machine here. It shows no picture and plays no sound, but keeps a real clock:
 // while URL names an existing file, the position advances with the elapsed time times the rate.
-using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
