@@ -125,7 +125,7 @@ namespace Image_by_image
       this.button_Image_by_image.Name = "button_Image_by_image";
       this.button_Image_by_image.Size = new System.Drawing.Size(100, 23);
       this.button_Image_by_image.TabIndex = 2;
-      this.button_Image_by_image.Text = "Image by Image";
+      this.button_Image_by_image.Text = "Image by image";
       this.button_Image_by_image.UseVisualStyleBackColor = false;
       this.button_Image_by_image.Click += new System.EventHandler(this.button_Image_by_image_Click);
       // 
@@ -260,6 +260,7 @@ namespace Image_by_image
             toolTip1.SetToolTip(button_Image_by_image, "Video at the normal speed");
           } //else2
         } //if1
+        ofd.Dispose();
       } //try1
       catch
       { //catch1
@@ -328,6 +329,7 @@ namespace Image_by_image
       } //else0
       About sa = new About();
       sa.ShowDialog();
+      sa.Dispose();
       try
       { //try1
         // ShowDialog blocks until About closes. Then the player is sought back to the last

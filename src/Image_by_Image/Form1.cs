@@ -125,6 +125,7 @@ namespace Image_by_Image
                     toolTip1.SetToolTip(this.button_Image_by_Image, "Video at the normal speed");
                 }
             }
+            lOpenSubDialog.Dispose();
         }
         catch { }
     }
@@ -185,6 +186,7 @@ namespace Image_by_Image
         }
         About lAboutSubDialog = new About();
         lAboutSubDialog.ShowDialog();
+        lAboutSubDialog.Dispose();
         try
         {
             // The modal About dialog may disturb playback, so the last position recorded by the
