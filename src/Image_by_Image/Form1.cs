@@ -43,17 +43,17 @@ namespace Image_by_Image
         [STAThread]
         public static void Main(String[] args)
         {
-            string tmpstr = "";
+            string fileName = "";
             if (args.Length > 0)
             {
                 // Only the first command-line argument is used, as the file to open on load.
-                tmpstr = Convert.ToString(args[0]);
+                fileName = args[0];
             }
             
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Form1 f1 = new Form1();
-            f1.selectedFile = tmpstr;
+            f1.selectedFile = fileName;
             Application.Run(f1);
         }
             
