@@ -54,10 +54,10 @@ namespace Image_by_image
       { //try1
         // If the file can't be loaded or the name is shorter than expected, the exception is
         // swallowed and the preset version string stays.
-        Assembly ars = Assembly.LoadFrom("Image by image.exe");
-        string s = ars.FullName;
-        int idx = ars.FullName.IndexOf("=");
-        version = "Image by image " + s.Substring(idx + 1, 8);
+        Assembly assembly = Assembly.LoadFrom("Image by image.exe");
+        string fullName = assembly.FullName;
+        int idx = assembly.FullName.IndexOf("=");
+        version = "Image by image " + fullName.Substring(idx + 1, 8);
       } //try1
       catch
       { //catch1

@@ -29,10 +29,10 @@ namespace Image_by_Image
             {
                 // Reads the version out of the executable's assembly name; any load or parse
                 // failure keeps the default static version.
-                Assembly a = Assembly.LoadFrom(Application.StartupPath + @"\Image by Image.exe");
-                String AssemblyString = a.FullName;
+                Assembly assembly = Assembly.LoadFrom(Application.StartupPath + @"\Image by Image.exe");
+                String AssemblyString = assembly.FullName;
 
-                int Pos = a.FullName.IndexOf("=");
+                int Pos = assembly.FullName.IndexOf("=");
 
                 // Takes the eight characters after the first '=' in the full name.
                 version = "Image by Image " + AssemblyString.Substring(Pos + 1, 8);
