@@ -327,9 +327,9 @@ namespace Image_by_image
       { //else0
         toolTip1.SetToolTip(button_Image_by_image, "Video at the normal speed");
       } //else0
-      About sa = new About();
-      sa.ShowDialog();
-      sa.Dispose();
+      About about = new About();
+      about.ShowDialog();
+      about.Dispose();
       try
       { //try1
         // ShowDialog blocks until About closes. Then the player is sought back to the last
